@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class NewBehaviourScript : MonoBehaviour {
+
+	// Use this for initialization
+	public string score;
+	void Start () {
+		
+	}
+	
+	// OnGUI is called for rendering and handling GUI events
+	void OnGUI () {
+		score = GUI.TextField (new Rect (2f, 2f, 4f, 4f), score, 25);
+	}
+}
