@@ -9,10 +9,11 @@ public static class Program {
 		Scene.objects.Clear ();
 		var enemy = new GameObject (new carplay (), new Collider2D ()) { tag = "Enemy" };
 		car = new player { show = new AudioClip ("show"), crush = new AudioClip ("crush"), sora = new GameObject { activeSelf = false } };
-		scoreField = new NewBehaviourScript ();
+		var cars = new carsplay { enemy = enemy };
+		scoreField = new NewBehaviourScript { cars = cars };
 		Scene.objects.Add (new GameObject (car, new Collider2D ()));
 		car.transform.position = new (0.44f, -3f, 0f);
-		Scene.objects.Add (new GameObject (new carsplay { enemy = enemy }, new roadmaker { road = new GameObject (new RoadPlay ()) }, scoreField,
+		Scene.objects.Add (new GameObject (cars, new roadmaker { road = new GameObject (new RoadPlay ()) }, scoreField,
 			new destroerscript { enemy = Object.Instantiate (enemy, new (0.44f, 0f, 0f), Quaternion.identity) }));
 	}
 

@@ -21,10 +21,10 @@ public class GameTests {
 	[Fact]
 	public void Traffic () {
 		Vector3[] cars = Run<carplay> (130);
-		Assert.Equal (2, cars.Length);
 		Assert.Equal (-1.54f, cars[0].x);
 		Assert.Equal (-2.42f, cars[0].y, 3);
 		Assert.InRange (cars[1].x, 0.42f, 0.44f);
+		Assert.Equal ("2", Program.scoreField.score);
 	}
 
 	[Fact]

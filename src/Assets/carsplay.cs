@@ -36,5 +36,6 @@ public string score;
 		} else {
 			swit=1;
 		}
+		score = count.ToString ();
 	}
 }
