@@ -1,4 +1,4 @@
-// The Unity editor's part: builds the scene and plays it, half a second a word.
+// The Unity editor's part: builds the scene and plays it.
 using UnityEngine;
 
 public static class Program {

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: what the scripts call, and a frame loop.
+// A plain stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -37,7 +37,7 @@ public class Object {
 	}
 	public static void Destroy (GameObject obj) => Scene.objects.Remove (obj);
 }
-public class GameObject : Object {
+public class GameObject {
 	public string tag;
 	public bool activeSelf = true;
 	public Transform transform = new ();
@@ -65,7 +65,7 @@ public static class Scene {
 	public static void Run (int frames, KeyCode key) {
 		for (int frame = 0; frame < frames; frame++) {
 			Input.key = frame == 0 ? key : KeyCode.None;
-			foreach (var c in objects.Where (o => o.activeSelf).SelectMany (o => o.components).ToList ()) {
+			foreach (var c in objects.SelectMany (o => o.components).ToList ()) {
 				if (started.Add (c))
 					Send (c, "Start");
 				Send (c, "Update");
