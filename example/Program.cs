@@ -9,7 +9,7 @@ public static class Program {
 		Scene.objects.Clear ();
 		var enemy = new GameObject (new carplay (), new Collider2D ()) { tag = "Enemy" };
 		car = new player { show = new AudioClip ("show"), crush = new AudioClip ("crush"), sora = new GameObject { activeSelf = false } };
-		var cars = new carsplay { enemy = enemy };
+		var cars = new carsplay { enemy = enemy, car = car };
 		scoreField = new NewBehaviourScript { cars = cars };
 		Scene.objects.Add (new GameObject (car, new Collider2D ()));
 		car.transform.position = new (0.44f, -3f, 0f);

@@ -41,8 +41,8 @@ public class GameTests {
 	public void StartSoundAndCrash () {
 		Run<player> (240);
 		Assert.True (Program.car.sora.activeSelf);
+		Assert.Equal (0.44f, Run<player> (120, LeftArrow)[0].x);
 		Assert.Equal (new[] { "show", "crush" }, Program.car.audio);
-		Assert.Equal (0.44f, Run<player> (1, LeftArrow)[0].x);
 	}
 
 	[Fact]

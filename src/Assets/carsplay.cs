@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class carsplay : MonoBehaviour {
 	public GameObject enemy;
+	public player car;
 	float count;
 	float timecounter;
 	int swit=1;
@@ -13,6 +14,8 @@ public string score;
 
 	// Update is called once per frame
 	void Update () {
+		if (car.gameOver)
+			return;
 		if (swit==1) {
 			timecounter += Time.deltaTime;
 			if (timecounter > 1) {

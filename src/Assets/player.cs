@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class player : MonoBehaviour {
-		 bool gameOver;
+		 public bool gameOver;
 	public AudioClip show;
 	public GameObject sora;
 	public AudioClip crush;
