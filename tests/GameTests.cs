@@ -13,9 +13,11 @@ public class GameTests {
 
 	[Fact]
 	public void Road () {
-		Vector3[] roads = Run<RoadPlay> (270);
-		Assert.Equal (2.51f, roads[1].x);
-		Assert.Equal (9.75f, roads[1].y, 3);
+		Time.deltaTime = 1f / 30;
+		Vector3 road = Run<RoadPlay> (135)[1];
+		Time.deltaTime = 1f / 60;
+		Assert.Equal (2.51f, road.x);
+		Assert.Equal (9.81f, road.y, 3);
 	}
 
 	[Fact]

@@ -9,6 +9,6 @@ public class carplay : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		transform.position += new Vector3 (0.0f, -0.18f, 0.0f);
+		transform.position += new Vector3 (0.0f, -10.8f * Time.deltaTime, 0.0f);
 	}
 }
